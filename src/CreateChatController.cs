@@ -1,0 +1,91 @@
+using Alnovio.Models;
+using Alnovio.Web.ViewModels;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using WebMatrix.WebData;
+
+using Microsoft.CSharp;
+namespace Alnovio.Web.Controllers
+{
+    public class CreateChatController : Controller
+    {
+        //
+        // GET: /CreateChat/
+        AlnovioDb Users = new AlnovioDb();
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult DoIndex(UserCreateChat userChats)
+        {
+            UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId );
+            Users.UserCreateChat.Add(new UserCreateChat()
+                { Category = Server.HtmlDecode(userChats.Category), CreationTIme = DateTime.Now, Description = Server.HtmlDecode(userChats.Description), Name = Server.HtmlDecode(userChats.Name), UserName = user });
+            Users.SaveChanges();
+            return Redirect("/");
+        }
+
+        public ActionResult ViewChats(int id)
+        {
+            if (!Users.UserCreateChat.Any(x => x.Id == id))
+            {
+                return Redirect("/");
+            }
+
+            CreateChatViewModel chat = Users.UserCreateChat.Where(x => x.Id == id).Select(x => new CreateChatViewModel()
+                {
+                    Name = x.Name,
+                    Description = x.Description,
+                    CreationTime = x.CreationTIme,
+                    Category = x.Category
+                }).SingleOrDefault();
+            chat.Post =
+                Users.UserChatPosts.Where(x => x.Id == id).Select(y => new UserChatPostViewModel()
+                    {
+                        Massage = y.Massage,
+                        CreationTime = y.CreationTime,
+                        UserName = y.UserName.UserName
+                    });
+            return View(chat);
+        }
+
+        public ActionResult CreatePost(int id, string massage)
+        {
+            UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            UserCreateChat chat = Users.UserCreateChat.FirstOrDefault(x => x.Id == id);
+
+            Users.UserChatPosts.Add(new Models.UserChatPost()
+                {
+                    Massage = massage, UserName = user, CreationTime = DateTime.Now
+                });
+            Users.SaveChanges();
+            return Redirect("_ChatChanelPost" + id);
+        }
+
+        public ActionResult LikeChat(int id)
+        {
+            if (Users.ChatLikes.Any(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId))
+            {
+                LikeChat chat = Users.ChatLikes.SingleOrDefault(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId);
+                chat.IsUpVote = true;
+                Users.SaveChanges();
+            }
+            else
+            {
+                CreateChat chat = Users.CreateChats.FirstOrDefault(x => x.Id == id);
+                UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+                Users.ChatLikes.Add(new Models.LikeChat()
+                    {
+                        IsUpVote = true,
+                        UserName = user, Chat = chat
+                    });
+                Users.SaveChanges();
+            }
+
+            return PartialView();
+        }
+    }
+}

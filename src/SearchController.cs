@@ -1,0 +1,39 @@
+using Alnovio.Models;
+using Alnovio.Web.ViewModels;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace Alnovio.Web.Controllers
+{
+    public class SearchController : Controller
+    {
+        AlnovioDb db = new AlnovioDb();
+        private const int PageSize = 30;
+        // GET: Search
+        public ActionResult Index(int? id,int chatId)
+        {
+            var chatSearch = db.CreateChats.Where(
+                x => x.Id == chatId).Select(x =>
+                new ChatViewModel
+                {
+                    Id = x.Id,
+                    Name = x.Name,
+                    Description = x.Description,
+                    CreationTime = x.CreationTime
+                });
+          var curenctPage = id ?? 1;
+          var chatPager = chatSearch.Skip((curenctPage - 1) * PageSize).
+              Take(PageSize);
+            ViewBag.Pages = Math.Ceiling(chatSearch.Count() / (double)PageSize);
+            return View(chatPager);
+        }
+
+        public ActionResult UserSearch(int? id, int userId)
+        {
+            return View();
+        }
+
+    }
+}
