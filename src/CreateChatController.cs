@@ -75,7 +75,7 @@ namespace Alnovio.Web.Controllers
             }
             else
             {
-                CreateChat chat = Users.CreateChats.FirstOrDefault(x => x.Id == id);
+                UserCreateChat chat = Users.UserCreateChat.FirstOrDefault(x => x.Id == id);
                 UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
                 Users.ChatLikes.Add(new Models.LikeChat()
                     {

@@ -14,14 +14,14 @@ namespace Alnovio.Web.Controllers
         // GET: Search
         public ActionResult Index(int? id,int chatId)
         {
-            var chatSearch = db.CreateChats.Where(
+            var chatSearch = db.UserCreateChat.Where(
                 x => x.Id == chatId).Select(x =>
                 new ChatViewModel
                 {
                     Id = x.Id,
                     Name = x.Name,
                     Description = x.Description,
-                    CreationTime = x.CreationTime
+                    CreationTime = x.CreationTIme
                 });
           var curenctPage = id ?? 1;
           var chatPager = chatSearch.Skip((curenctPage - 1) * PageSize).

@@ -1,0 +1,6 @@
+namespace Alnovio.Web.ViewModels
+{
+    public class UserPostViewModel
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Alnovio.Models
+{
+    public class UserProfile
+    {
+        [Key]
+        public int UserId { get; set; }
+        public string UserName { get; set; }
+    }
+}
