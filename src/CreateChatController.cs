@@ -43,7 +43,7 @@ namespace Alnovio.Web.Controllers
                     Category = x.Category
                 }).SingleOrDefault();
             chat.Post =
-                Users.UserChatPosts.Where(x => x.Id == id).Select(y => new UserChatPostViewModel()
+                Users.UserChatPosts.Where(x => x.Chat.Id == id).Select(y => new UserChatPostViewModel()
                     {
                         Massage = y.Massage,
                         CreationTime = y.CreationTime,
@@ -59,10 +59,10 @@ namespace Alnovio.Web.Controllers
 
             Users.UserChatPosts.Add(new Models.UserChatPost()
                 {
-                    Massage = massage, UserName = user, CreationTime = DateTime.Now
+                    Massage = massage, UserName = user, CreationTime = DateTime.Now, Chat = chat
                 });
             Users.SaveChanges();
-            return Redirect("_ChatChanelPost" + id);
+            return Redirect("/CreateChat/ViewChats/" + id);
         }
 
         public ActionResult LikeChat(int id)

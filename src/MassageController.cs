@@ -14,7 +14,7 @@ namespace Alnovio.Web.Controllers
         public ActionResult Index()
         {
             var currentuser = massage.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            var massages = massage.PrivateUserMassage.Where(x => x.FirstUser == currentuser || x.SecondUser == currentuser).OrderByDescending(x => x.CreationTime).Take(12).Select(x =>
+            var massages = massage.PrivateUserMassage.Where(x => x.FirstUser.UserId == currentuser.UserId || x.SecondUser.UserId == currentuser.UserId).OrderByDescending(x => x.CreationTime).Take(12).Select(x =>
                 new MassageViewModel
                 {
                     Id = x.Id,
@@ -37,15 +37,15 @@ namespace Alnovio.Web.Controllers
                      Massage = x.Massage,
                      FirstUser = x.FirstUser.UserName,
                  }).SingleOrDefault();
-            model.SecondMassage = massage.PrivateMassageAnswers.Where(x => x.Id == id).Select(y => new
+            model.SecondMassage = massage.PrivateMassageAnswers.Where(x => x.PrivateMassage.Id == id).Select(y => new
                 PrivateMassageViewModel
             {
                 Massage = y.Massage,
-                FirstUser = CurrentUser,
+                FirstUser = y.FirstUser,
                 SecandUser = y.SecondUser.UserName,
                 CreationTime = y.CreationTime
             });
-            return PartialView();
+            return PartialView(model);
         }
         public ActionResult CreateMassage(int id, string content)
         {

@@ -47,7 +47,7 @@ namespace Alnovio.Web.Controllers
 
         public ActionResult Index(int id)
         {
-            return View();
+            return View(db.ArtWorks.FirstOrDefault(x => x.Id == id));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Alnovio.Web.Controllers
                     CreationTime = x.CreationTIme
                 });
           var curenctPage = id ?? 1;
-          var chatPager = chatSearch.Skip((curenctPage - 1) * PageSize).
+          var chatPager = chatSearch.OrderBy(x => x.Id).Skip((curenctPage - 1) * PageSize).
               Take(PageSize);
             ViewBag.Pages = Math.Ceiling(chatSearch.Count() / (double)PageSize);
             return View(chatPager);
@@ -32,7 +32,10 @@ namespace Alnovio.Web.Controllers
 
         public ActionResult UserSearch(int? id, int userId)
         {
-            return View();
+            var userSearch = db.UserProfiles.Where(x => x.UserId == userId);
+            var curenctPage = id ?? 1;
+            ViewBag.Pages = Math.Ceiling(userSearch.Count() / (double)PageSize);
+            return View(userSearch.OrderBy(x => x.UserId).Skip((curenctPage - 1) * PageSize).Take(PageSize));
         }
 
     }
