@@ -87,5 +87,11 @@ namespace Alnovio.Web.Controllers
 
             return PartialView();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Users.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -38,5 +38,11 @@ namespace Alnovio.Web.Controllers
             });
             return View(viewModel);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

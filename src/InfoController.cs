@@ -47,5 +47,11 @@ namespace Alnovio.Web.Controllers
             Users.SaveChanges();
            return Redirect("/"); 
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Users.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

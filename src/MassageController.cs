@@ -65,5 +65,11 @@ namespace Alnovio.Web.Controllers
             massage.SaveChanges();
             return PartialView();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) massage.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

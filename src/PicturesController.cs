@@ -49,5 +49,11 @@ namespace Alnovio.Web.Controllers
         {
             return View(db.ArtWorks.FirstOrDefault(x => x.Id == id));
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -31,5 +31,11 @@ namespace Alnovio.Web.Controllers
             return Redirect("/");
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) post.Dispose();
+            base.Dispose(disposing);
+        }
+
     }
 }

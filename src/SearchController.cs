@@ -38,5 +38,11 @@ namespace Alnovio.Web.Controllers
             return View(userSearch.OrderBy(x => x.UserId).Skip((curenctPage - 1) * PageSize).Take(PageSize));
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
+
     }
 }

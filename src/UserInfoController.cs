@@ -58,5 +58,11 @@ namespace Alnovio.Web.Controllers
 
             return Redirect("/");
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
