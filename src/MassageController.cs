@@ -51,7 +51,8 @@ namespace Alnovio.Web.Controllers
         {
             var currentuser = massage.UserProfiles.FirstOrDefault(x => x.UserId ==
                 WebSecurity.CurrentUserId);
-            var secondUser = massage.UserProfiles.FirstOrDefault(x => x.UserId == id);
+            var secondUser = massage.PrivateUserMassage.Where(x => x.Id == id).Select(
+               x => x.FirstUser.UserId == WebSecurity.CurrentUserId ? x.SecondUser : x.FirstUser).FirstOrDefault();
             var privatemassages = massage.PrivateUserMassage.FirstOrDefault(
                x => x.Id == id);
             massage.PrivateMassageAnswers.Add(new PrivateMassageAnswer

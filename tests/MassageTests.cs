@@ -40,7 +40,8 @@ namespace Alnovio.Tests
         {
             var page = "/Massage/ReadAllMassage/" + conversation.Id;
             Assert.Contains("sent", Text(Submit(page, "/Massage/CreateMassage/" + conversation.Id, "content=answer")));
-            Assert.Equal("answer", db.PrivateMassageAnswers.Single(x => x.PrivateMassage.Id == conversation.Id && x.FirstUser.UserId == user).Massage);
+            Assert.Equal("answer", db.PrivateMassageAnswers.Single(x => x.PrivateMassage.Id == conversation.Id && x.FirstUser.UserId == user
+                && x.SecondUser.UserId == conversation.FirstUser.UserId).Massage);
         }
 
         [Fact]
