@@ -38,7 +38,7 @@ namespace Alnovio.Web.Controllers
             {
                 Image = image,
                 UserName = currentuser,
-                ImageVote = likeImages.ImageVote++,
+                ImageVote = ++likeImages.ImageVote,
                 CreationTime = DateTime.Now
             });
             db.SaveChanges();

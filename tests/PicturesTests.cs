@@ -20,8 +20,8 @@ namespace Alnovio.Tests
             db.SaveChanges();
             var page = "/Pictures/Index/" + image.Id;
             Assert.Contains("<img src=\"" + image.ImageUrl + "\"", Page(page));
-            AssertRedirect("/", Submit(page, "/Pictures/DoLikeImage/" + image.Id, "ImageVote=3"));
-            Assert.Equal(3, db.UserImageLikes.Single(x => x.UserName.UserId == user && x.Image.Id == image.Id).ImageVote);
+            AssertRedirect("/", Submit(page, "/Pictures/DoLikeImage/" + image.Id));
+            Assert.Equal(1, db.UserImageLikes.Single(x => x.UserName.UserId == user && x.Image.Id == image.Id).ImageVote);
         }
 
         [Fact]
@@ -29,8 +29,8 @@ namespace Alnovio.Tests
         {
             var image = db.ArtWorks.Add(new ArtWork { ImageUrl = "/dog.png" });
             db.SaveChanges();
-            AssertRedirect("/", Submit("/Pictures/LikeImage", "/Pictures/DoLikeImage", "id=" + image.Id, "ImageVote=2"));
-            Assert.Equal(2, db.UserImageLikes.Single(x => x.UserName.UserId == user && x.Image.Id == image.Id).ImageVote);
+            AssertRedirect("/", Submit("/Pictures/LikeImage", "/Pictures/DoLikeImage", "id=" + image.Id));
+            Assert.Equal(1, db.UserImageLikes.Single(x => x.UserName.UserId == user && x.Image.Id == image.Id).ImageVote);
         }
     }
 }
