@@ -19,6 +19,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(UserCreateChat userChats)
         {
             UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId );
@@ -52,6 +53,7 @@ namespace Alnovio.Web.Controllers
             return View(chat);
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult CreatePost(int id, string massage)
         {
             UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
@@ -65,6 +67,7 @@ namespace Alnovio.Web.Controllers
             return Redirect("/CreateChat/ViewChats/" + id);
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult LikeChat(int id)
         {
             if (Users.ChatLikes.Any(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId))

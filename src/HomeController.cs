@@ -15,6 +15,7 @@ namespace Alnovio.Web.Controllers
         { 
             return View();
         }
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(Post posts)
         {
             UserProfile cUser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);

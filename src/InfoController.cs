@@ -14,6 +14,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(int FinishUniversity, UserInfo info)
         {
             UserProfile cUser = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
@@ -34,6 +35,7 @@ namespace Alnovio.Web.Controllers
         {
             return View();
         }
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoUserLike(UserLike Like)
         {
             UserProfile cUser = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);

@@ -47,6 +47,7 @@ namespace Alnovio.Web.Controllers
             });
             return PartialView(model);
         }
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult CreateMassage(int id, string content)
         {
             var currentuser = massage.UserProfiles.FirstOrDefault(x => x.UserId ==

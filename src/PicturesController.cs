@@ -11,6 +11,7 @@ namespace Alnovio.Web.Controllers
     public class PicturesController : Controller
     {
         private AlnovioDb db = new AlnovioDb();
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult Create(ArtWork image)
         {
             var currentuser = db.UserProfiles.FirstOrDefault(
@@ -30,6 +31,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoLikeImage(UserImageLike likeImages, int id)
         {
             var currentuser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);

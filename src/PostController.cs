@@ -17,6 +17,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(Post posts)
         {
             var currentuser = post.UserProfiles.FirstOrDefault(

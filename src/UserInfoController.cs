@@ -17,6 +17,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(UserLike like)
         {
             var currentuser = db.UserProfiles.FirstOrDefault(
@@ -39,6 +40,7 @@ namespace Alnovio.Web.Controllers
             return View();
         }
 
+        [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoUserInfo(UserInfo info)
         {
             var currentuser = db.UserProfiles.FirstOrDefault(

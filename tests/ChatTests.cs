@@ -55,8 +55,9 @@ namespace Alnovio.Tests
         public void LikingAChatTwiceKeepsOneLike()
         {
             var chat = NewChat();
-            Assert.Contains("like", Page("/CreateChat/LikeChat/" + chat.Id));
-            Page("/CreateChat/LikeChat/" + chat.Id);
+            var page = "/CreateChat/ViewChats/" + chat.Id;
+            Assert.Contains("like", Text(Submit(page, "/CreateChat/LikeChat/" + chat.Id)));
+            Submit(page, "/CreateChat/LikeChat/" + chat.Id);
             Assert.True(db.ChatLikes.Single(x => x.Chat.Id == chat.Id && x.UserName.UserId == user).IsUpVote);
         }
 

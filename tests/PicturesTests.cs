@@ -7,9 +7,9 @@ namespace Alnovio.Tests
     public class PicturesTests : SiteTest
     {
         [Fact]
-        public void CreateFormStoresPicture()
+        public void HomePageFormStoresPicture()
         {
-            Submit("/Pictures/Create", "/Pictures/Create", "ImageUrl=/cat.png");
+            Assert.Contains("saved", Text(Submit("/", "/Pictures/Create", "ImageUrl=/cat.png")));
             Assert.Single(db.ArtWorks.Where(x => x.UserName.UserId == user && x.ImageUrl == "/cat.png"));
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Net;
 using Xunit;
 
 namespace Alnovio.Tests
@@ -14,6 +16,18 @@ namespace Alnovio.Tests
         {
             AssertRedirect("/", Submit("/Post/Index", "/Post/DoIndex", "posts.Posts=hello"));
             Assert.Equal("hello", db.UserPosts.Single(x => x.UserName.UserId == user).Posts);
+        }
+
+        [Theory]
+        [InlineData("/Post/Index", "/Post/DoIndex", "posts.Posts=hello")]
+        [InlineData("/UserInfo/UserInfo", "/UserInfo/DoUserInfo", "NameSchool=school")]
+        public void FormOfVisitorWhoIsNotSignedInStoresNothing(string page, string action, string field)
+        {
+            Func<int> ownerless = () => db.UserPosts.Count(x => x.UserName == null) + db.UserInfoes.Count(x => x.UserName == null);
+            var before = ownerless();
+            cookies.GetCookies(new Uri(Site.Url))["UserId"].Expired = true;
+            Assert.Equal(HttpStatusCode.Unauthorized, Submit(page, action, field).StatusCode);
+            Assert.Equal(before, ownerless());
         }
 
         [Theory]

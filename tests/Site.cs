@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Alnovio.Models;
 using Xunit;
@@ -29,11 +31,12 @@ namespace Alnovio.Tests
     [CollectionDefinition("Site")]
     public class SiteCollection : ICollectionFixture<Site> { }
 
-    // Each test signs in as a user of its own, through the UserId cookie.
+    // Each test signs in as a user of its own, through the UserId cookie, and keeps its cookies as a browser does.
     [Collection("Site")]
     public abstract class SiteTest
     {
-        static readonly HttpClient client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        protected readonly CookieContainer cookies = new CookieContainer();
+        readonly HttpClient client;
         protected readonly AlnovioDb db = new AlnovioDb();
         protected readonly string name = "user" + Guid.NewGuid().ToString("N");
         protected readonly int user;
@@ -41,6 +44,8 @@ namespace Alnovio.Tests
         protected SiteTest()
         {
             user = NewUser(name).UserId;
+            cookies.Add(new Uri(Site.Url), new Cookie("UserId", user.ToString()));
+            client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = cookies });
         }
 
         protected UserProfile NewUser(string userName)
@@ -54,7 +59,6 @@ namespace Alnovio.Tests
         protected HttpResponseMessage Send(string path, params string[] fields)
         {
             var request = new HttpRequestMessage(fields.Length == 0 ? HttpMethod.Get : HttpMethod.Post, Site.Url + path);
-            request.Headers.Add("Cookie", "UserId=" + user);
             if (fields.Length > 0)
                 request.Content = new FormUrlEncodedContent(fields.Select(f => f.Split('=')).ToDictionary(f => f[0], f => f[1]));
             return client.SendAsync(request).Result;
@@ -64,14 +68,15 @@ namespace Alnovio.Tests
 
         protected string Page(string path) => Text(Send(path));
 
-        // Fills the form of a page as a person would: it must post to action with the fields' names.
+        // Fills the form of a page as a person would: it must post to action with the fields' names and its anti-forgery token.
         protected HttpResponseMessage Submit(string page, string action, params string[] fields)
         {
             var form = Page(page);
             Assert.Contains("action=\"" + action + "\"", form);
             foreach (var field in fields)
                 Assert.Contains("name=\"" + field.Split('=')[0] + "\"", form);
-            return Send(action, fields);
+            var token = Regex.Match(form, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"").Groups[1].Value;
+            return Send(action, fields.Concat(new[] { "__RequestVerificationToken=" + token }).ToArray());
         }
 
         protected static void AssertRedirect(string to, HttpResponseMessage response) =>
