@@ -13,7 +13,7 @@ namespace Alnovio.Web.Controllers
     {
         //
         // GET: /CreateChat/
-        AlnovioDb Users = new AlnovioDb();
+        AlnovioDb db = new AlnovioDb();
         public ActionResult Index()
         {
             return View();
@@ -22,21 +22,21 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(UserCreateChat userChats)
         {
-            UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId );
-            Users.UserCreateChat.Add(new UserCreateChat()
+            UserProfile user = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId );
+            db.UserCreateChat.Add(new UserCreateChat()
                 { Category = Server.HtmlDecode(userChats.Category), CreationTIme = DateTime.Now, Description = Server.HtmlDecode(userChats.Description), Name = Server.HtmlDecode(userChats.Name), UserName = user });
-            Users.SaveChanges();
+            db.SaveChanges();
             return Redirect("/");
         }
 
         public ActionResult ViewChats(int id)
         {
-            if (!Users.UserCreateChat.Any(x => x.Id == id))
+            if (!db.UserCreateChat.Any(x => x.Id == id))
             {
                 return Redirect("/");
             }
 
-            CreateChatViewModel chat = Users.UserCreateChat.Where(x => x.Id == id).Select(x => new CreateChatViewModel()
+            CreateChatViewModel chat = db.UserCreateChat.Where(x => x.Id == id).Select(x => new CreateChatViewModel()
                 {
                     Name = x.Name,
                     Description = x.Description,
@@ -44,7 +44,7 @@ namespace Alnovio.Web.Controllers
                     Category = x.Category
                 }).SingleOrDefault();
             chat.Post =
-                Users.UserChatPosts.Where(x => x.Chat.Id == id).Select(y => new UserChatPostViewModel()
+                db.UserChatPosts.Where(x => x.Chat.Id == id).Select(y => new UserChatPostViewModel()
                     {
                         Massage = y.Massage,
                         CreationTime = y.CreationTime,
@@ -56,36 +56,36 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult CreatePost(int id, string massage)
         {
-            UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            UserCreateChat chat = Users.UserCreateChat.FirstOrDefault(x => x.Id == id);
+            UserProfile user = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            UserCreateChat chat = db.UserCreateChat.FirstOrDefault(x => x.Id == id);
 
-            Users.UserChatPosts.Add(new Models.UserChatPost()
+            db.UserChatPosts.Add(new Models.UserChatPost()
                 {
                     Massage = massage, UserName = user, CreationTime = DateTime.Now, Chat = chat
                 });
-            Users.SaveChanges();
+            db.SaveChanges();
             return Redirect("/CreateChat/ViewChats/" + id);
         }
 
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult LikeChat(int id)
         {
-            if (Users.ChatLikes.Any(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId))
+            if (db.ChatLikes.Any(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId))
             {
-                LikeChat chat = Users.ChatLikes.SingleOrDefault(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId);
+                LikeChat chat = db.ChatLikes.SingleOrDefault(x => x.Chat.Id == id && x.UserName.UserId == WebSecurity.CurrentUserId);
                 chat.IsUpVote = true;
-                Users.SaveChanges();
+                db.SaveChanges();
             }
             else
             {
-                UserCreateChat chat = Users.UserCreateChat.FirstOrDefault(x => x.Id == id);
-                UserProfile user = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-                Users.ChatLikes.Add(new Models.LikeChat()
+                UserCreateChat chat = db.UserCreateChat.FirstOrDefault(x => x.Id == id);
+                UserProfile user = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+                db.ChatLikes.Add(new Models.LikeChat()
                     {
                         IsUpVote = true,
                         UserName = user, Chat = chat
                     });
-                Users.SaveChanges();
+                db.SaveChanges();
             }
 
             return PartialView();
@@ -93,7 +93,7 @@ namespace Alnovio.Web.Controllers
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Users.Dispose();
+            if (disposing) db.Dispose();
             base.Dispose(disposing);
         }
     }

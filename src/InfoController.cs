@@ -8,7 +8,7 @@ namespace Alnovio.Web.Controllers
 {
     public class InfoController : Controller
     {   // GET: /Info/
-        AlnovioDb Users = new AlnovioDb();
+        AlnovioDb db = new AlnovioDb();
         public ActionResult Index()
         {
             return View();
@@ -17,8 +17,8 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(int FinishUniversity, UserInfo info)
         {
-            UserProfile cUser = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            Users.UserInfoes.Add(new UserInfo
+            UserProfile cUser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            db.UserInfoes.Add(new UserInfo
             {
                 FinishUniversity = info.FinishUniversity,
                 NameSchool = Server.HtmlDecode(info.NameSchool),
@@ -27,7 +27,7 @@ namespace Alnovio.Web.Controllers
                 UserName = cUser,
                 WorkingPlace = Server.HtmlDecode(info.WorkingPlace)
             });
-            Users.SaveChanges();
+            db.SaveChanges();
             return Redirect("/");
 
         }
@@ -38,21 +38,21 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoUserLike(UserLike Like)
         {
-            UserProfile cUser = Users.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            Users.UserLikes.Add(new UserLike
+            UserProfile cUser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            db.UserLikes.Add(new UserLike
             {
                 LikeFilm  = Server.HtmlDecode(Like.LikeFilm),
                 LikeSport = Server.HtmlDecode(Like.LikeSport),
                 LikeOther = Server.HtmlDecode(Like.LikeOther),
                 Username  = cUser
             });
-            Users.SaveChanges();
+            db.SaveChanges();
            return Redirect("/"); 
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Users.Dispose();
+            if (disposing) db.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -9,12 +9,12 @@ namespace Alnovio.Web.Controllers
 {
     public class MassageController : Controller
     {
-        private AlnovioDb massage = new AlnovioDb();
+        private AlnovioDb db = new AlnovioDb();
 
         public ActionResult Index()
         {
-            var currentuser = massage.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            var massages = massage.PrivateUserMassage.Where(x => x.FirstUser.UserId == currentuser.UserId || x.SecondUser.UserId == currentuser.UserId).OrderByDescending(x => x.CreationTime).Take(12).Select(x =>
+            var currentuser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            var massages = db.PrivateUserMassage.Where(x => x.FirstUser.UserId == currentuser.UserId || x.SecondUser.UserId == currentuser.UserId).OrderByDescending(x => x.CreationTime).Take(12).Select(x =>
                 new MassageViewModel
                 {
                     Id = x.Id,
@@ -25,19 +25,19 @@ namespace Alnovio.Web.Controllers
 
         public ActionResult ReadAllMassage(int id)
         {
-            var CurrentUser = massage.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
-            if (!massage.PrivateUserMassage.Any(x => x.Id == id))
+            var CurrentUser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
+            if (!db.PrivateUserMassage.Any(x => x.Id == id))
             {
                 return Redirect("/");
             }
-            var model = massage.PrivateUserMassage.Where(x => x.Id == id).Select(x =>
+            var model = db.PrivateUserMassage.Where(x => x.Id == id).Select(x =>
                  new FullPrivateMassageViewModel
                  {
                      Id = x.Id,
                      Massage = x.Massage,
                      FirstUser = x.FirstUser.UserName,
                  }).SingleOrDefault();
-            model.SecondMassage = massage.PrivateMassageAnswers.Where(x => x.PrivateMassage.Id == id).Select(y => new
+            model.SecondMassage = db.PrivateMassageAnswers.Where(x => x.PrivateMassage.Id == id).Select(y => new
                 PrivateMassageViewModel
             {
                 Massage = y.Massage,
@@ -50,13 +50,13 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult CreateMassage(int id, string content)
         {
-            var currentuser = massage.UserProfiles.FirstOrDefault(x => x.UserId ==
+            var currentuser = db.UserProfiles.FirstOrDefault(x => x.UserId ==
                 WebSecurity.CurrentUserId);
-            var secondUser = massage.PrivateUserMassage.Where(x => x.Id == id).Select(
+            var secondUser = db.PrivateUserMassage.Where(x => x.Id == id).Select(
                x => x.FirstUser.UserId == WebSecurity.CurrentUserId ? x.SecondUser : x.FirstUser).FirstOrDefault();
-            var privatemassages = massage.PrivateUserMassage.FirstOrDefault(
+            var privatemassages = db.PrivateUserMassage.FirstOrDefault(
                x => x.Id == id);
-            massage.PrivateMassageAnswers.Add(new PrivateMassageAnswer
+            db.PrivateMassageAnswers.Add(new PrivateMassageAnswer
             {
                 CreationTime = DateTime.Now,
                 SecondUser = secondUser,
@@ -64,13 +64,13 @@ namespace Alnovio.Web.Controllers
                 Massage = Server.HtmlDecode(content),
                 PrivateMassage = privatemassages
             });
-            massage.SaveChanges();
+            db.SaveChanges();
             return PartialView();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) massage.Dispose();
+            if (disposing) db.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -9,7 +9,7 @@ namespace Alnovio.Web.Controllers
 {
     public class PostController : Controller
     {
-        private AlnovioDb post = new AlnovioDb();
+        private AlnovioDb db = new AlnovioDb();
 
         public ActionResult Index()
         {
@@ -20,21 +20,21 @@ namespace Alnovio.Web.Controllers
         [Authorize, HttpPost, ValidateAntiForgeryToken]
         public ActionResult DoIndex(Post posts)
         {
-            var currentuser = post.UserProfiles.FirstOrDefault(
+            var currentuser = db.UserProfiles.FirstOrDefault(
                 x => x.UserId == WebSecurity.CurrentUserId);
-            post.UserPosts.Add(new Post
+            db.UserPosts.Add(new Post
             {
                 CreationTime = DateTime.Now,
                 Posts =Server.HtmlDecode(posts.Posts),
                 UserName = currentuser
             });
-            post.SaveChanges();
+            db.SaveChanges();
             return Redirect("/");
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) post.Dispose();
+            if (disposing) db.Dispose();
             base.Dispose(disposing);
         }
 
