@@ -42,7 +42,7 @@ namespace Alnovio.Web.Controllers
             {
                 Massage = y.Massage,
                 FirstUser = y.FirstUser,
-                SecandUser = y.SecondUser.UserName,
+                SecondUser = y.SecondUser.UserName,
                 CreationTime = y.CreationTime
             });
             return PartialView(model);

@@ -8,7 +8,7 @@ namespace Alnovio.Web.Controllers
     {
         public string Massage { get; set; }
         public UserProfile FirstUser { get; set; }
-        public string SecandUser { get; set; }
+        public string SecondUser { get; set; }
         public DateTime CreationTime { get; set; }
 
     }

@@ -23,8 +23,8 @@ namespace Alnovio.Web.Controllers
                     Description = x.Description,
                     CreationTime = x.CreationTIme
                 });
-          var curenctPage = id ?? 1;
-          var chatPager = chatSearch.OrderBy(x => x.Id).Skip((curenctPage - 1) * PageSize).
+          var currentPage = id ?? 1;
+          var chatPager = chatSearch.OrderBy(x => x.Id).Skip((currentPage - 1) * PageSize).
               Take(PageSize);
             ViewBag.Pages = Math.Ceiling(chatSearch.Count() / (double)PageSize);
             return View(chatPager);
@@ -33,9 +33,9 @@ namespace Alnovio.Web.Controllers
         public ActionResult UserSearch(int? id, int userId)
         {
             var userSearch = db.UserProfiles.Where(x => x.UserId == userId);
-            var curenctPage = id ?? 1;
+            var currentPage = id ?? 1;
             ViewBag.Pages = Math.Ceiling(userSearch.Count() / (double)PageSize);
-            return View(userSearch.OrderBy(x => x.UserId).Skip((curenctPage - 1) * PageSize).Take(PageSize));
+            return View(userSearch.OrderBy(x => x.UserId).Skip((currentPage - 1) * PageSize).Take(PageSize));
         }
 
         protected override void Dispose(bool disposing)
