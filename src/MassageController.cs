@@ -25,7 +25,6 @@ namespace Alnovio.Web.Controllers
 
         public ActionResult ReadAllMassage(int id)
         {
-            var CurrentUser = db.UserProfiles.FirstOrDefault(x => x.UserId == WebSecurity.CurrentUserId);
             if (!db.PrivateUserMassage.Any(x => x.Id == id))
             {
                 return Redirect("/");

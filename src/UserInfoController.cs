@@ -22,14 +22,13 @@ namespace Alnovio.Web.Controllers
         {
             var currentuser = db.UserProfiles.FirstOrDefault(
             x => x.UserId == WebSecurity.CurrentUserId);
-            var model = new UserLike
+            db.UserLikes.Add(new UserLike
             {
                 LikeFilm = Server.HtmlDecode(like.LikeFilm),
                 LikeOther = Server.HtmlDecode(like.LikeOther),
                 LikeSport = Server.HtmlDecode(like.LikeSport),
                 Username = currentuser
-            };
-            db.UserLikes.Add(model);
+            });
             db.SaveChanges();
 
             return Redirect("/");
@@ -45,7 +44,7 @@ namespace Alnovio.Web.Controllers
         {
             var currentuser = db.UserProfiles.FirstOrDefault(
                 x => x.UserId == WebSecurity.CurrentUserId);
-            var model = new UserInfo
+            db.UserInfoes.Add(new UserInfo
             {
                 FinishUniversity = info.FinishUniversity,
                 NameSchool = Server.HtmlDecode(info.NameSchool),
@@ -53,8 +52,7 @@ namespace Alnovio.Web.Controllers
                 StartWork = info.StartWork,
                 UserName = currentuser,
                 WorkingPlace = Server.HtmlDecode(info.WorkingPlace),
-            };
-            db.UserInfoes.Add(model);
+            });
             db.SaveChanges();
         
 
